@@ -1,0 +1,42 @@
+using System;
+
+namespace LogBase
+{
+    public class Conversion
+    {
+        public Conversion()
+        {
+ 
+        }
+
+        /// <summary>
+        /// A partir d'une chaine HH:MM en une double
+        /// </summary>
+        /// <param name="parTemps">chaine HH:MM</param>
+        public static double TempsHHMM( string parTemps )
+        {
+            double rc = 0.0;
+
+            // Exactly five characters with a colon, so "9:30" is rejected; "09:30" gives 9 + 30/60
+            // = 9.5.
+            if (parTemps.Length != 5 || parTemps.IndexOf( ':' ) == -1)
+                throw new ArgumentException( parTemps );
+
+            // Split limited to two parts, so any second colon lands in the minutes part and fails
+            // the length check.
+            string[] tabTemp = parTemps.Split( new Char[] { ':' }, 2 );
+
+            string temp = tabTemp[0];
+            if (temp.Length != 2)
+                throw new ArgumentException( parTemps );
+
+            string temp2 = tabTemp[1];
+            if (temp2.Length != 2)
+                throw new ArgumentException( parTemps );
+
+            rc = Convert.ToDouble( temp ) + Convert.ToDouble( temp2 ) / 60.0;
+
+            return rc;
+        }
+    }
+}
