@@ -15,8 +15,6 @@ namespace LogBase
         /// <param name="parTemps">chaine HH:MM</param>
         public static double TempsHHMM( string parTemps )
         {
-            double rc = 0.0;
-
             // Exactly five characters with a colon, so "9:30" is rejected; "09:30" gives 9 + 30/60
             // = 9.5.
             if (parTemps.Length != 5 || parTemps.IndexOf( ':' ) == -1)
@@ -34,9 +32,7 @@ namespace LogBase
             if (temp2.Length != 2)
                 throw new ArgumentException( parTemps );
 
-            rc = Convert.ToDouble( temp ) + Convert.ToDouble( temp2 ) / 60.0;
-
-            return rc;
+            return Convert.ToDouble( temp ) + Convert.ToDouble( temp2 ) / 60.0;
         }
     }
 }
