@@ -24,15 +24,15 @@ namespace LogBase
             // the length check.
             string[] tabTemp = parTemps.Split( new Char[] { ':' }, 2 );
 
-            string temp = tabTemp[0];
-            if (temp.Length != 2)
+            string heures = tabTemp[0];
+            if (heures.Length != 2)
                 throw new ArgumentException( parTemps );
 
-            string temp2 = tabTemp[1];
-            if (temp2.Length != 2)
+            string minutes = tabTemp[1];
+            if (minutes.Length != 2)
                 throw new ArgumentException( parTemps );
 
-            return Convert.ToDouble( temp ) + Convert.ToDouble( temp2 ) / 60.0;
+            return Convert.ToDouble( heures ) + Convert.ToDouble( minutes ) / 60.0;
         }
     }
 }
